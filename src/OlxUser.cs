@@ -19,6 +19,12 @@ namespace Obsalin
             }
         }
     }
+    public class OlxUserImages
+    {
+    }
+    public class OlxShowroomAddress
+    {
+    }
     public class OlxUserData
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
